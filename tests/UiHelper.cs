@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives forms as a user would: clicks their controls, answers their dialogs and pumps
+    /// messages until the terminal stand-in's events have arrived.
+    /// </summary>
+    internal static class Ui
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Get<T>(object owner, string name)
+        {
+            Type type = owner as Type ?? owner.GetType();
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, Any);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner is Type ? null : owner);
+                }
+            }
+            throw new MissingFieldException(name);
+        }
+
+        public static string Text(object owner, string name)
+        {
+            return Get<Control>(owner, name).Text;
+        }
+
+        public static void SetText(object owner, string name, string text)
+        {
+            Get<Control>(owner, name).Text = text;
+        }
+
+        /// <summary>Raises the control's Click event, the way a mouse click does.</summary>
+        public static void Click(object owner, string name)
+        {
+            object item = Get<object>(owner, name);
+            item.GetType().GetMethod("OnClick", Any, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Pumps messages until the condition holds; fails after the timeout.</summary>
+        public static void WaitFor(Func<bool> condition, string what, int timeoutMs = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Pumps messages for a while, so that anything that would arrive does.</summary>
+        public static void Pump(int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Answers the next visible form of type T (a modal dialog or a message box) from inside
+        /// its own message loop.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Closes the next message box and keeps its text.</summary>
+        public static Func<string> OnMessageBox()
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (box != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    text = string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text + MessageBoxText(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            return () => text;
+        }
+
+        private static string MessageBoxText(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", Any);
+            return field == null ? "" : "\n" + field.GetValue(box);
+        }
+    }
+}
