@@ -47,6 +47,12 @@ namespace Tests
             item.GetType().GetMethod("OnClick", Any, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Calls a method of the owner by name, with the overload that takes these many arguments.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
         /// <summary>Pumps messages until the condition holds; fails after the timeout.</summary>
         public static void WaitFor(Func<bool> condition, string what, int timeoutMs = 15000)
         {

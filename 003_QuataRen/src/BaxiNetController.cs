@@ -1,6 +1,6 @@
 using BBS.BAXI;
-using Baxi.NewtonSoft.Json;
-using Baxi.NewtonSoft.Json.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -755,7 +755,13 @@ GlobalProperties.lastPrintText = info;
 				switch (adminAction)
 				{
                     case AdminActions.AdminActionTypes.Storebox:
-					break;                 
+						storeboxForm.SetJson(_ctrl.BuildStoreboxReceipt(_products));
+						if (storeboxForm.ShowDialog(this) == DialogResult.OK)
+						{
+							ShowResponse("AdminResponse");
+							_ctrl.SendStoreBoxReceipt(storeboxForm.GetJson());
+						}
+						break;
                     case AdminActions.AdminActionTypes.DatasetDownload:
 						DataSetDownload();
 						break;
