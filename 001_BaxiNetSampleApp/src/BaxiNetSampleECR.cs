@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Com.Baxi.Dotnet.BaxiApiLib;
+using QuataRen;
 
 namespace BaxiNetSampleApp
 {
@@ -661,6 +661,7 @@ namespace BaxiNetSampleApp
             groupBoxActions.Controls.Add(btnAnnuler);
             groupBoxActions.Controls.Add(btnSoftDownload);
             groupBoxActions.Controls.Add(btnDataSet);
+            groupBoxActions.Controls.Add(btnStoreboxReceipt);
             groupBoxActions.Controls.Add(btnClose);
             groupBoxActions.Controls.Add(btnLastFinancialReceipt);
             groupBoxActions.Controls.Add(btnEndOfDay);
@@ -723,6 +724,7 @@ namespace BaxiNetSampleApp
             btnStoreboxReceipt.TabIndex = 6;
             btnStoreboxReceipt.Text = "Storebox Receipt";
             btnStoreboxReceipt.UseVisualStyleBackColor = true;
+            btnStoreboxReceipt.Click += new EventHandler(btnStoreboxReceipt_Click);
             //
             // btnClose
             //
@@ -870,7 +872,6 @@ namespace BaxiNetSampleApp
             Controls.Add(lblLocalModeText);
             Controls.Add(label3);
             Controls.Add(label2);
-            Controls.Add(label1);
             Controls.Add(textCashBackAmount);
             Controls.Add(groupBoxActions);
             Controls.Add(groupBoxItems);

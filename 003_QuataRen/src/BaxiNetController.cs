@@ -124,6 +124,12 @@ namespace QuataRen
                 sb.AppendLine(string.Format("   PAR : {0}", args.PAR));
             }
 
+            // The text goes to OnLocalModeReceived first, so a dialog that a result opens is not
+            // dismissed by the same message.
+            if (OnLocalModeReceived != null)
+            {
+                OnLocalModeReceived(sb.ToString());
+            }
             // Result and RejectionReason are passed separately so a subscriber can tell approval
             // from rejection without parsing the text.
             if (OnLocalModeReceivedWithResult != null)
@@ -248,6 +254,15 @@ namespace QuataRen
             TransferAmount(amount, 48, "", "4321", getOptionalData(tid));
         }
 
+        /// <summary>
+        /// A transfer of the given type, with the cashback field as Amount2 and the optional data
+        /// as given.
+        /// </summary>
+        public void CardPayment(string amount, int type1, string cashbackAmount, string optionalData)
+        {
+            TransferAmount(amount, type1, cashbackAmount, "4321", optionalData);
+        }
+
 
         /// <summary>
         /// Perform a cardpayment transaction to buy back the latest sale
@@ -274,6 +289,15 @@ namespace QuataRen
             }
 
         }
+        /// <summary>
+        /// The sum goes as Amount1 and the purchase as Amount2; an empty purchase counts as 0.
+        /// </summary>
+        public void CashBack(string purchaseAmount, int type1, string cashbackAmount)
+        {
+            decimal purchase = string.IsNullOrEmpty(purchaseAmount) ? 0 : Convert.ToDecimal(purchaseAmount);
+            TransferAmount(Convert.ToString(purchase + Convert.ToDecimal(cashbackAmount)), type1, purchaseAmount);
+        }
+
         public void AdvanceCash(string amount, string tid)
         {
             TransferAmount(amount, 57, "", "4321", getOptionalData(tid));
@@ -346,7 +370,7 @@ namespace QuataRen
         /// <summary>
         /// Perform an End of Day action
         /// </summary>
-        public void EndOfDay(string tid)
+        public void EndOfDay(string tid = null)
         {
             // A null tid sends an empty optional-data string with the administration request.
             AdministrationArgs args = new AdministrationArgs(12592, "0000", getOptionalDataAdmin(tid));
@@ -358,7 +382,7 @@ namespace QuataRen
         /// <summary>
         /// Request the last financial receipt
         /// </summary>
-        public void LastFinancialReceipt(string tid)
+        public void LastFinancialReceipt(string tid = null)
         {
             AdministrationArgs args = new AdministrationArgs(12604, "0000", getOptionalDataAdmin(tid));
             int res = this._baxi.Administration(args);
@@ -386,14 +410,22 @@ namespace QuataRen
             CheckMethodRejected(res);
         }
 
-        public void DataSetDownload(String tid)
+        public void DataSetDownload(String tid = null)
         {
             int res = this._baxi.Administration(new AdministrationArgs(GetAdmCode("313F"), "0000", getOptionalDataAdmin(tid)));
             CheckMethodRejected(res);
         }
-        public void SoftwareDownload(String tid)
+        public void SoftwareDownload(String tid = null)
         {
             int res = this._baxi.Administration(new AdministrationArgs(GetAdmCode("313E"), "0000", getOptionalDataAdmin(tid)));
+            CheckMethodRejected(res);
+        }
+        /// <summary>
+        /// Sends the administration code 0x3134, ANNULER.
+        /// </summary>
+        public void AdminReversal()
+        {
+            int res = this._baxi.Administration(new AdministrationArgs(GetAdmCode("3134"), "0000"));
             CheckMethodRejected(res);
         }
         public void XReport(string tid)
