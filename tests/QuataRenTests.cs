@@ -237,6 +237,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ConfirmationDialogClosesWhenItsTimeoutRunsOut()
+        {
+            using (ConfirmationDialog dialog = new ConfirmationDialog(1, "PIN Bypass requested.", 1))
+            {
+                dialog.Show();
+                Assert.Same(dialog.AcceptButton, Ui.Get<Button>(dialog, "btnYes"));
+                Ui.WaitFor(() => !dialog.Visible, "the dialog to close itself", 5000);
+            }
+        }
+
+        [Fact]
         public void RejectionReasonsHaveTheirTexts()
         {
             Start();

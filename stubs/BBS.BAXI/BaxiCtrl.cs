@@ -228,26 +228,26 @@ namespace BBS.BAXI
                         Monitor.PulseAll(_sync);
                     }
                 }
-                return Request(() => { });
-            }
-            JObject answer;
-            string display;
-            if (json["cardinfo"] != null)
-            {
-                string pan = Pan(_card);
-                display = "Card info " + Mask(pan) + " " + IssuerName(pan);
-                answer = new JObject { ["cardinfo"] = new JObject { ["ver"] = "1.00", ["pan"] = Mask(pan), ["issuer"] = IssuerName(pan), ["track2"] = Mask(_card) } };
-            }
-            else
-            {
-                // Named by its first object, so a Storebox receipt is "storeBox", not "ver".
-                JProperty first = json.Properties().FirstOrDefault(p => p.Value is JObject) ?? json.Properties().FirstOrDefault();
-                string received = first == null ? "" : first.Name;
-                display = received + " received";
-                answer = new JObject { ["ack"] = new JObject { ["ver"] = "1.00", ["received"] = received } };
+                return Request(null);
             }
             return Request(() =>
             {
+                JObject answer;
+                string display;
+                if (json["cardinfo"] != null)
+                {
+                    string pan = Pan(_card);
+                    display = "Card info " + Mask(pan) + " " + IssuerName(pan);
+                    answer = new JObject { ["cardinfo"] = new JObject { ["ver"] = "1.00", ["pan"] = Mask(pan), ["issuer"] = IssuerName(pan), ["track2"] = Mask(_card) } };
+                }
+                else
+                {
+                    // Named by its first object, so a Storebox receipt is "storeBox", not "ver".
+                    JProperty first = json.Properties().FirstOrDefault(p => p.Value is JObject) ?? json.Properties().FirstOrDefault();
+                    string received = first == null ? "" : first.Name;
+                    display = received + " received";
+                    answer = new JObject { ["ack"] = new JObject { ["ver"] = "1.00", ["received"] = received } };
+                }
                 OnDisplayText?.Invoke(this, new DisplayTextEventArgs { DisplaytextSourceID = 1, DisplaytextID = 3, DisplayText = display });
                 OnJsonReceived?.Invoke(this, new JsonReceivedArgs { JsonString = answer.ToString(Newtonsoft.Json.Formatting.None) });
             });
