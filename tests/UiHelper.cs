@@ -77,49 +77,40 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers the next visible form of type T (a modal dialog or a message box) from inside
-        /// its own message loop.
+        /// Answers the next visible form of type T (a modal dialog) from inside its own message loop.
         /// </summary>
         public static void OnDialog<T>(Action<T> answer) where T : Form
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    answer(dialog);
-                }
-            };
-            timer.Start();
+            OnForm(f => f is T, f => answer((T)f));
         }
 
         /// <summary>Closes the next message box and keeps its text.</summary>
         public static Func<string> OnMessageBox()
         {
             string text = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            OnForm(f => f.GetType().Name.Contains("MessageBox"), box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
-                if (box != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    text = string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text)) + box.Text + MessageBoxText(box);
-                    box.Close();
-                }
-            };
-            timer.Start();
+                // Mono's message box keeps its message in this field.
+                text = box.Text + "\n" + box.GetType().GetField("msgbox_text", Any).GetValue(box);
+                box.Close();
+            });
             return () => text;
         }
 
-        private static string MessageBoxText(Form box)
+        private static void OnForm(Func<Form, bool> match, Action<Form> answer)
         {
-            FieldInfo field = box.GetType().GetField("msgbox_text", Any);
-            return field == null ? "" : "\n" + field.GetValue(box);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            timer.Start();
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -17,13 +16,9 @@ namespace QuataRen
             pnlContent.Controls.Add(txtReceipt);
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void LoadValues()
         {
-            base.OnVisibleChanged(e);
-            if (Visible)
-            {
-                txtReceipt.Text = GlobalProperties.lastPrintText;
-            }
+            txtReceipt.Text = GlobalProperties.lastPrintText;
         }
     }
 }

@@ -26,5 +26,19 @@ namespace QuataRen
             StartPosition = FormStartPosition.CenterParent;
             Text = title;
         }
+
+        /// <summary>Fills the controls with the current values each time the dialog is shown.</summary>
+        protected virtual void LoadValues()
+        {
+        }
+
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                LoadValues();
+            }
+        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -18,18 +17,14 @@ namespace QuataRen
             btnOK.Click += (sender, e) => GlobalProperties.printer = cmbPrinters.Text;
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void LoadValues()
         {
-            base.OnVisibleChanged(e);
-            if (Visible)
+            cmbPrinters.Items.Clear();
+            foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
             {
-                cmbPrinters.Items.Clear();
-                foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
-                {
-                    cmbPrinters.Items.Add(printer);
-                }
-                cmbPrinters.SelectedItem = GlobalProperties.printer;
+                cmbPrinters.Items.Add(printer);
             }
+            cmbPrinters.SelectedItem = GlobalProperties.printer;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,14 +31,10 @@ namespace QuataRen
             e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        protected override void LoadValues()
         {
-            base.OnVisibleChanged(e);
-            if (Visible)
-            {
-                txtDefaultTid.Text = GlobalProperties.defaultTid;
-                txtCashAdvanceTid.Text = GlobalProperties.cashAdvTid;
-            }
+            txtDefaultTid.Text = GlobalProperties.defaultTid;
+            txtCashAdvanceTid.Text = GlobalProperties.cashAdvTid;
         }
     }
 }
