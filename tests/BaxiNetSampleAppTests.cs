@@ -95,6 +95,33 @@ namespace Tests
         }
 
         [Fact]
+        public void CashbackTextThatIsNotANumberCountsAsZero()
+        {
+            Start();
+            Ui.Click(form, "btnBeer");
+            ChooseType("33 Cashback");
+            Ui.SetText(form, "textCashBackAmount", "abc");
+            Ui.Click(form, "btnCardPayment");
+            Ui.WaitFor(() => LocalMode.Contains("TotalAmount: 150"), "the purchase alone");
+        }
+
+        [Fact]
+        public void ClearAlsoClearsTheType()
+        {
+            Start();
+            Ui.Click(form, "btnApple");
+            ChooseType("30 Purchase");
+            Ui.Click(form, "btnCardPayment");
+            Ui.WaitFor(() => LocalMode.Contains("TotalAmount: 100"), "the first purchase");
+            Ui.Click(form, "btnClear");
+            Ui.Click(form, "btnOrange");
+            Assert.Contains("Please select card payement type!", ClickExpectingMessage("btnCardPayment"));
+            Ui.Get<ComboBox>(form, "comboBoxType1").SelectedItem = "30 Purchase";
+            Ui.Click(form, "btnCardPayment");
+            Ui.WaitFor(() => LocalMode.Contains("TotalAmount: 50"), "the purchase after Clear");
+        }
+
+        [Fact]
         public void PaymentMessagesNameWhatIsMissing()
         {
             Start();

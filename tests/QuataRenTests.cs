@@ -237,13 +237,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ConfirmationDialogClosesWhenItsTimeoutRunsOut()
+        public void ConfirmationDialogAnswersNoWhenItsTimeoutRunsOut()
         {
             using (ConfirmationDialog dialog = new ConfirmationDialog(1, "PIN Bypass requested.", 1))
             {
+                object answer = null;
+                dialog.AddButtonClickListener((sender, e) => answer = sender);
                 dialog.Show();
                 Assert.Same(dialog.AcceptButton, Ui.Get<Button>(dialog, "btnYes"));
                 Ui.WaitFor(() => !dialog.Visible, "the dialog to close itself", 5000);
+                Assert.Same(Ui.Get<Button>(dialog, "btnNo"), answer);
             }
         }
 
@@ -386,6 +389,13 @@ namespace Tests
             Assert.Equal(60.85m, (decimal)receipt["payments"][0]["price"]["value"]);
             Assert.Equal("pan", (string)receipt["userId"]["type"]);
             Assert.Equal("DKK", (string)receipt["totalOrderPrice"]["currency"]);
+        }
+
+        [Fact]
+        public void StoreboxOrderDateEndsInASignedOffset()
+        {
+            string json = new BaxiNetController().BuildStoreboxReceipt(new[] { Tuple.Create("Beer", 1995, 3) }.ToList());
+            Assert.Matches("\"orderDate\": \"\\d{4}-\\d\\d-\\d\\dT\\d\\d:\\d\\d:\\d\\d[+-]\\d\\d:\\d\\d\"", json);
         }
     }
 }

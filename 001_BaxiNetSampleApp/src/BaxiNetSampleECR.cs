@@ -116,6 +116,8 @@ namespace BaxiNetSampleApp
             textCashBackAmount.Text = "";
             textBoxOptionalData.Text = "";
             comboBoxType1.ResetText();
+            // Mono keeps the selected index on ResetText, which would leave a type with no text.
+            comboBoxType1.SelectedIndex = -1;
 
             ClearRichTextBoxes();
         }

@@ -290,12 +290,13 @@ namespace QuataRen
 
         }
         /// <summary>
-        /// The sum goes as Amount1 and the purchase as Amount2; an empty purchase counts as 0.
+        /// The sum goes as Amount1 and the purchase as Amount2; both are read by ValidateAmount, so
+        /// an empty purchase, or text that is not a whole number, counts as 0.
         /// </summary>
         public void CashBack(string purchaseAmount, int type1, string cashbackAmount)
         {
-            decimal purchase = string.IsNullOrEmpty(purchaseAmount) ? 0 : Convert.ToDecimal(purchaseAmount);
-            TransferAmount(Convert.ToString(purchase + Convert.ToDecimal(cashbackAmount)), type1, purchaseAmount);
+            int purchase = string.IsNullOrEmpty(purchaseAmount) ? 0 : ValidateAmount(purchaseAmount);
+            TransferAmount(Convert.ToString(purchase + ValidateAmount(cashbackAmount)), type1, purchaseAmount);
         }
 
         public void AdvanceCash(string amount, string tid)
@@ -549,9 +550,10 @@ namespace QuataRen
 
             int hours = TimeZoneInfo.Local.BaseUtcOffset.Hours;
             int minutes = TimeZoneInfo.Local.BaseUtcOffset.Minutes;
-            // Only a positive hour offset gets an explicit "+", so +01:00 is written as "+01:00".
+            // A zero or positive hour offset gets an explicit "+", so +01:00 is written as "+01:00"
+            // and UTC as "+00:00".
             // BaseUtcOffset is the standard offset, so daylight saving time is not included.
-            string strOffsetSign = string.Format("{0}{1}:{2}", (hours > 0) ? "+" : "", hours.ToString("00"), minutes.ToString("00"));
+            string strOffsetSign = string.Format("{0}{1}:{2}", (hours >= 0) ? "+" : "", hours.ToString("00"), minutes.ToString("00"));
 
             // The "s" format gives yyyy-MM-ddTHH:mm:ss with no zone, so the offset is appended
             // here to make a full timestamp.

@@ -6,7 +6,7 @@ namespace QuataRen
 {
     /// <summary>
     /// A modeless Yes/No question. Yes is the AcceptButton; the listeners get the clicked button as
-    /// sender. The dialog closes by itself when its timeout runs out.
+    /// sender. When its timeout runs out, the dialog answers No as if that button were clicked.
     /// </summary>
     public class ConfirmationDialog : Form
     {
@@ -20,7 +20,7 @@ namespace QuataRen
         {
         }
 
-        /// <param name="timeout">Seconds until the dialog closes unanswered.</param>
+        /// <param name="timeout">Seconds until the dialog answers No.</param>
         public ConfirmationDialog(int windowType, int messageType, string infoText, int timeout, string labelText)
         {
             WindowType = windowType;
@@ -34,7 +34,7 @@ namespace QuataRen
             TopMost = true;
             Text = infoText;
             closeTimer.Interval = timeout * 1000;
-            closeTimer.Tick += (sender, e) => Close();
+            closeTimer.Tick += (sender, e) => { closeTimer.Stop(); btnNo.PerformClick(); Close(); };
             closeTimer.Start();
         }
 
