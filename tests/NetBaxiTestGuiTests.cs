@@ -145,6 +145,18 @@ namespace Tests
             Ui.Click(form, "buttonTldTaTidsavbrudd");
             Assert.Equal("1", Ui.Text(form, "textBoxResult"));
             Ui.WaitFor(() => LocalMode.Contains("TLD RSP: 3002"), "the TLD response");
+
+            // 103 s later the purchase is sent and its result shown, from the UI thread.
+            Ui.SetText(form, "textBoxResult", "");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Ui.WaitFor(() => LocalMode.Contains("TotalAmount: 2800") && Ui.Text(form, "textBoxResult") == "1", "the delayed purchase", 115000);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
         }
 
         [Fact]

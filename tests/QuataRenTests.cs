@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using QuataRen;
@@ -201,6 +202,12 @@ namespace Tests
             KeyPress("txtTotalAmount", '\r');
             Assert.Equal("Please enter Cashback amount", Ui.Text(form, "lblCashbackError"));
             Assert.True(Showing("pnlCashBack"));
+
+            // An amount that is not a number gets the same message as a missing one.
+            Func<string> message = Ui.OnMessageBox();
+            Ui.Get<BaxiNetController>(form, "_ctrl").CashBack("1250", "abc", GlobalProperties.defaultTid);
+            Ui.WaitFor(() => message() != null, "the message box");
+            Assert.Contains("Please enter valid amount!", message());
         }
 
         [Fact]
@@ -295,6 +302,8 @@ namespace Tests
             form.Show();
             Ui.Call(form, "AddDisplayTextInfo", "MethodRejected: \r\n(2) ALREADY_OPEN\r\n", true);
             Assert.Equal("Connected", Ui.Text(form, "btnConnectionStatus"));
+            // Receipts print only while the till counts as connected.
+            Assert.True(Ui.Get<bool>(form, "isTerminalConnected"));
         }
 
         [Theory]
@@ -396,6 +405,46 @@ namespace Tests
         {
             string json = new BaxiNetController().BuildStoreboxReceipt(new[] { Tuple.Create("Beer", 1995, 3) }.ToList());
             Assert.Matches("\"orderDate\": \"\\d{4}-\\d\\d-\\d\\dT\\d\\d:\\d\\d:\\d\\d[+-]\\d\\d:\\d\\d\"", json);
+
+            // The stamp is the present instant in each zone; on any date one of these two keeps
+            // daylight saving time.
+            try
+            {
+                foreach (string zone in new[] { "Europe/Oslo", "Australia/Sydney" })
+                {
+                    Environment.SetEnvironmentVariable("TZ", zone);
+                    TimeZoneInfo.ClearCachedData();
+                    json = new BaxiNetController().BuildStoreboxReceipt(new[] { Tuple.Create("Beer", 1995, 3) }.ToList());
+                    DateTimeOffset orderDate = DateTimeOffset.Parse(Regex.Match(json, "\"orderDate\": \"([^\"]+)\"").Groups[1].Value);
+                    Assert.InRange((DateTimeOffset.UtcNow - orderDate).TotalMinutes, -1, 1);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", null);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
+        [Fact]
+        public void PinBypassRequestReachesEitherHandlerAlone()
+        {
+            Environment.SetEnvironmentVariable("BAXI_PINBYPASS", "1");
+            // One controller has only the bypass handler, the other only the JSON display.
+            BaxiNetController bypassOnly = new BaxiNetController();
+            int asked = 0;
+            bypassOnly.OnPinBypassRequestReceived += (id, text) => asked = id;
+            BaxiNetController jsonOnly = new BaxiNetController();
+            string shown = "";
+            jsonOnly.OnJsonReceived += (info, append) => shown = info;
+            foreach (BaxiNetController ctrl in new[] { bypassOnly, jsonOnly })
+            {
+                ctrl.OpenConnection();
+                ctrl.CardPayment("100", null);
+            }
+            Ui.WaitFor(() => asked == 1 && shown.Contains("PIN bypass?"), "the PIN-bypass request at both");
+            bypassOnly.CloseConnection();
+            jsonOnly.CloseConnection();
         }
     }
 }

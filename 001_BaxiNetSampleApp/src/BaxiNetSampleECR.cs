@@ -75,10 +75,11 @@ namespace BaxiNetSampleApp
 
             pendingUserDialog = null;
 
-            _ctrl.OpenConnection();
             // Only the first display text or local mode message after opening sets the connection
-            // label; both handlers then clear this flag.
+            // label; both handlers then clear this flag. It is set before opening, so a reply that
+            // arrives during or right after the open counts.
             _isOpenRequest = true;
+            _ctrl.OpenConnection();
             storeboxForm = new StoreboxReceiptForm();
         }
 

@@ -1751,7 +1751,8 @@ namespace NetBaxiTestGui
                 taArgs.Type3 = (byte)'0';
 
                 int result = TransferAmount(baxiDll, taArgs);
-                CheckMethodRejected(baxiDll, result);
+                // The result boxes belong to the UI thread, so they are updated there.
+                Invoke(new Action(() => CheckMethodRejected(baxiDll, result)));
             }
         }
 
@@ -1875,9 +1876,9 @@ namespace NetBaxiTestGui
             {
                 result = Open(baxiDll);
             }
-            catch (COMException cEx)
+            catch (TargetInvocationException tEx) when (tEx.InnerException is COMException)
             {
-                int errorCode = cEx.ErrorCode;
+                int errorCode = ((COMException)tEx.InnerException).ErrorCode;
             }
 
             CheckMethodRejected(baxiDll, result);
@@ -2337,11 +2338,12 @@ namespace NetBaxiTestGui
                         result = 5;
                     }
                 }
-                catch (COMException cEx)
+                catch (TargetInvocationException tEx) when (tEx.InnerException is COMException)
                 {
-                    // COM errors from Open or Close are caught and dropped, so one failed cycle
-                    // does not break the test. The next event can still advance it.
-                    int errorCode = cEx.ErrorCode;
+                    // COM errors from Open or Close, which the reflection call wraps, are caught
+                    // and dropped, so one failed cycle does not break the test. The next event can
+                    // still advance it.
+                    int errorCode = ((COMException)tEx.InnerException).ErrorCode;
                 }
             }
             else
@@ -3147,9 +3149,10 @@ namespace NetBaxiTestGui
         private String GetPathForAgent(String currentPath)
         {
             String chEnd = @"\baxi.agent\";
-            // 12 is the length of "\baxi.agent\", so len is the index just past the marker.
+            // 12 is the length of "\baxi.agent\", so len is the index just past the marker. A path
+            // without the marker is kept whole.
             var len = currentPath.IndexOf(chEnd) + 12;//\baxi.agent\ has lenght 12
-            return currentPath.Remove(len, currentPath.Length - len);
+            return len < 12 ? currentPath : currentPath.Remove(len, currentPath.Length - len);
         }
     }
 }

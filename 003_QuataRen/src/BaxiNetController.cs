@@ -171,7 +171,7 @@ namespace QuataRen
             {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("PrintText: ");
-                sb.AppendFormat(args.PrintText);
+                sb.Append(args.PrintText);
                 sb.AppendLine();
                 sb.AppendLine();
 
@@ -181,6 +181,8 @@ namespace QuataRen
 
         private void JsonReceived(object sender, JsonReceivedArgs args)
         {
+            // Check for PIN bypass request, whether or not the JSON is shown
+            ProcessJsonMessage(args.JsonString);
             if (OnJsonReceived != null)
             {
                 StringBuilder sb = new StringBuilder();
@@ -191,8 +193,6 @@ namespace QuataRen
                 sb.AppendLine();
                 sb.AppendLine();
 
-                // Check for PIN bypass request
-                ProcessJsonMessage(args.JsonString);
                 OnJsonReceived(sb.ToString());
             }
         }
@@ -206,9 +206,9 @@ namespace QuataRen
                 // The dynamic JToken is converted to int here, so a non-numeric id throws.
                 int id = parsedMsg.confirm.id;
 
-                // Only confirm id 1 raises the PIN-bypass event. Other confirm ids, and messages
-                // without a confirm object, are ignored.
-                if (id == 1)
+                // Only confirm id 1 raises the PIN-bypass event, when a handler is attached. Other
+                // confirm ids, and messages without a confirm object, are ignored.
+                if (id == 1 && OnPinBypassRequestReceived != null)
                 {
                     OnPinBypassRequestReceived(id, "PIN Bypass requested.");
                     return;
@@ -237,7 +237,7 @@ namespace QuataRen
 
         private void AddStdRspData(string respCode)
         {
-            OnLocalModeReceived("AddStdRspData = " + respCode + "\n");
+            OnLocalModeReceived?.Invoke("AddStdRspData = " + respCode + "\n");
         }
 
         public void OpenConnection()
@@ -274,9 +274,9 @@ namespace QuataRen
 
         public void CashBack(string purchaseAmount, string cashbackAmount, string tid)
         {
-            // Both amounts must be non-empty and must not be the literal text "0". Otherwise the
-            // user sees a message box and nothing is sent to the terminal.
-            if ((!string.IsNullOrEmpty(purchaseAmount)) && (!string.IsNullOrEmpty(cashbackAmount)) && purchaseAmount != "0" && cashbackAmount != "0")
+            // Both amounts must be whole numbers other than 0. Otherwise (empty or other text too)
+            // the user sees a message box and nothing is sent to the terminal.
+            if (ValidateAmount(purchaseAmount) != 0 && ValidateAmount(cashbackAmount) != 0)
             {
                 // The terminal gets the sum as Amount1 and the purchase part as Amount2. For
                 // example, purchase "100" with cashback "50" sends Amount1 150 and Amount2 100.
@@ -320,14 +320,14 @@ namespace QuataRen
         }
 
         /// <summary>
-        /// Every transfer type shares this argument setup, and only the amounts, Type1 and the
-        /// optional data differ per call.
+        /// Every transfer type shares this argument setup, and only the amounts, Type1, the
+        /// operator id and the optional data differ per call.
         /// </summary>
         private void TransferAmount(string amount1, int type1, string amount2 = "", string operatorId = "4321", string od = "")
         {
             TransferAmountArgs args = new TransferAmountArgs();
 
-            args.OperID = "0000"; // Operator ID or Cashier ID
+            args.OperID = operatorId; // Operator ID or Cashier ID
             // An empty amount becomes 0 without a parse attempt.
             args.Amount1 = string.IsNullOrEmpty(amount1) ? 0 : ValidateAmount(amount1);   // purchase amount or 0
             args.Type1 = type1; // 48 = Card payment: Debit
@@ -400,6 +400,7 @@ namespace QuataRen
             args.JsonData = jsonMessage;
 
             int res = this._baxi.SendJson(args);
+            CheckMethodRejected(res);
         }
         /// <summary>
         /// Close the comms to the terminal
@@ -548,11 +549,11 @@ namespace QuataRen
             store.storeCountry = "Danmark";
             receipt.store = store;
 
-            int hours = TimeZoneInfo.Local.BaseUtcOffset.Hours;
-            int minutes = TimeZoneInfo.Local.BaseUtcOffset.Minutes;
+            int hours = TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Hours;
+            int minutes = Math.Abs(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Minutes);
             // A zero or positive hour offset gets an explicit "+", so +01:00 is written as "+01:00"
             // and UTC as "+00:00".
-            // BaseUtcOffset is the standard offset, so daylight saving time is not included.
+            // GetUtcOffset gives the offset in force now, so daylight saving time is included.
             string strOffsetSign = string.Format("{0}{1}:{2}", (hours >= 0) ? "+" : "", hours.ToString("00"), minutes.ToString("00"));
 
             // The "s" format gives yyyy-MM-ddTHH:mm:ss with no zone, so the offset is appended

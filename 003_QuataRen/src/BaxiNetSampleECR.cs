@@ -112,9 +112,10 @@ namespace QuataRen
 			_ctrl.OnPinBypassRequestReceived += ShowOperatorConfirmationDialog;
 			pendingUserDialog = null;
 
-			_ctrl.OpenConnection();
-			// Marks the next status reply as the answer to the open request.
+			// Marks the next status reply as the answer to the open request. It is set before
+			// opening, so a reply that arrives during or right after the open counts.
 			_isOpenRequest = true;
+			_ctrl.OpenConnection();
 
 			ShowPanel("TransTypes");
 			storeboxForm = new StoreboxReceiptForm();
@@ -342,14 +343,15 @@ namespace QuataRen
 		{
 			// Shows the result panel for a success (0), a failure (2), or an admin action that
 			// left print text. It is reached from AutoPrint right after LastTransaction is stored,
-			// or from the print prompt before LastTransaction is cleared.
-			if ((GlobalProperties.LastTransaction != null && GlobalProperties.LastTransaction.Result == 0) || GlobalProperties.LastTransaction.Result == 2 || (adminExecuted && GlobalProperties.lastPrintText.Trim() != ""))
+			// or from the print prompt before LastTransaction is cleared; a later prompt finds it
+			// null.
+			if ((GlobalProperties.LastTransaction != null && GlobalProperties.LastTransaction.Result == 0) || GlobalProperties.LastTransaction?.Result == 2 || (adminExecuted && GlobalProperties.lastPrintText.Trim() != ""))
 			{
 				{
 					// ShowPanel runs ClearDataFields, which blanks lblRejectedReason, so the
 					// result labels must be written after this call.
 					ShowPanel("Result");
-					if (GlobalProperties.LastTransaction.Result == 0)
+					if (GlobalProperties.LastTransaction?.Result == 0)
 					{
 						// Only a success starts the 3000 ms timer that returns to the transaction
 						// types. A failure stays on screen until the operator leaves.
@@ -550,6 +552,7 @@ namespace QuataRen
 			{
 				btnConnectionStatus.Text = info.Contains("ALREADY_OPEN")==true ? GlobalProperties.getTranslatedText("5", "Connected") : GlobalProperties.getTranslatedText("6", "Disconnected");
 				btnConnectionStatus.BackColor = Color.Green;
+				isTerminalConnected = true;
 				_isOpenRequest = false;
 			}
 			// Texts go to the admin label while an admin action runs, otherwise to the transaction
@@ -605,8 +608,10 @@ GlobalProperties.lastPrintText = info;
 			{
 				// The font size string is parsed on every page with the current culture. Text is
 				// drawn into the printable area, so long lines wrap inside the page.
-				e1.Graphics.DrawString(printText, new System.Drawing.Font(GlobalProperties.fontFamily, float.Parse(GlobalProperties.fontSize)), new SolidBrush(System.Drawing.Color.Black),
-					new RectangleF(0, 0, p.DefaultPageSettings.PrintableArea.Width, p.DefaultPageSettings.PrintableArea.Height));
+				using (System.Drawing.Font font = new System.Drawing.Font(GlobalProperties.fontFamily, float.Parse(GlobalProperties.fontSize)))
+				using (SolidBrush brush = new SolidBrush(System.Drawing.Color.Black))
+					e1.Graphics.DrawString(printText, font, brush,
+						new RectangleF(0, 0, p.DefaultPageSettings.PrintableArea.Width, p.DefaultPageSettings.PrintableArea.Height));
 			};
 			p.PrinterSettings.PrinterName = GlobalProperties.printer;
 			try
@@ -618,6 +623,10 @@ GlobalProperties.lastPrintText = info;
 				// Any printing failure is rethrown with the original exception kept as the inner
 				// exception.
 				throw new Exception("Exception Occured While Printing", ex);
+			}
+			finally
+			{
+				p.Dispose();
 			}
 		}
 

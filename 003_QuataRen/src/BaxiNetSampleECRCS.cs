@@ -205,11 +205,11 @@ namespace QuataRen
         }
 
         /// <summary>
-        /// The color is set on both enabling and disabling.
+        /// A disabled button is painted light gray; an enabled one gets its default color back.
         /// </summary>
         private void btnPayment_EnabledChanged(object sender, EventArgs e)
         {
-            (sender as Button).BackColor = Color.LightGray;
+            (sender as Button).BackColor = (sender as Button).Enabled ? Color.Empty : Color.LightGray;
         }
 
         protected override void Dispose(bool disposing)
