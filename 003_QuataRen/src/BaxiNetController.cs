@@ -549,8 +549,11 @@ namespace QuataRen
             store.storeCountry = "Danmark";
             receipt.store = store;
 
-            int hours = TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Hours;
-            int minutes = Math.Abs(TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).Minutes);
+            // One reading of the clock gives both the offset and the time, so the two agree.
+            DateTime now = DateTime.Now;
+            TimeSpan offset = TimeZoneInfo.Local.GetUtcOffset(now);
+            int hours = offset.Hours;
+            int minutes = Math.Abs(offset.Minutes);
             // A zero or positive hour offset gets an explicit "+", so +01:00 is written as "+01:00"
             // and UTC as "+00:00".
             // GetUtcOffset gives the offset in force now, so daylight saving time is included.
@@ -558,7 +561,7 @@ namespace QuataRen
 
             // The "s" format gives yyyy-MM-ddTHH:mm:ss with no zone, so the offset is appended
             // here to make a full timestamp.
-            string orderDate = DateTime.Now.ToString("s") + strOffsetSign;
+            string orderDate = now.ToString("s") + strOffsetSign;
 
             receipt.orderDate = orderDate;
             receipt.orderNumber = "25";
