@@ -8,7 +8,7 @@ using SampleEcr = BaxiNetSampleApp.BaxiNetSampleECR;
 
 namespace Tests
 {
-    /// <summary>The sample till (001), driven through its form as Program.Main creates it.</summary>
+    /// <summary>The sample till, driven through its form as Program.Main creates it.</summary>
     public class BaxiNetSampleAppTests : IDisposable
     {
         private SampleEcr form;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The test console (002), driven through Form1 as its Main creates it.</summary>
+    /// <summary>The test console, driven through Form1 as its Main creates it.</summary>
     public class NetBaxiTestGuiTests : IDisposable
     {
         private readonly Form1 form;

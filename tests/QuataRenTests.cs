@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The till (003), driven through its main form as Program.Main creates it.</summary>
+    /// <summary>The till, driven through its main form as Program.Main creates it.</summary>
     public class QuataRenTests : IDisposable
     {
         private BaxiNetSampleECR form;
