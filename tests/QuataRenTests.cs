@@ -117,7 +117,7 @@ namespace Tests
         {
             Start();
             Pay("btnCardPayment", "txtAmount", "1250");
-            Assert.True(Showing("pnlRespose"));
+            Assert.True(Showing("pnlResponse"));
             Assert.Equal("Processing \r\n12,50", Ui.Text(form, "lblProcessingAmount"));
             Assert.Contains("   Result: 0", AnswerPrintPrompt("btnNo"));
             Assert.Equal("Approved ", Result());
@@ -277,7 +277,7 @@ namespace Tests
             Pay("btnCardPayment", "txtAmount", "100");
             Ui.WaitFor(() => GlobalProperties.LastTransaction != null && GlobalProperties.LastTransaction.Info.Contains("TotalAmount: 100" + Environment.NewLine), "the stored outcome");
             Ui.Pump(300);
-            Assert.True(Showing("pnlRespose"));
+            Assert.True(Showing("pnlResponse"));
             Assert.Empty(Application.OpenForms.OfType<ConfirmationDialog>());
 
             // AutoPrint prints to the configured printer at once and shows the result.

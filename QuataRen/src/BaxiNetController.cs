@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using QuataRen;
 
 namespace QuataRen
 {
@@ -481,7 +480,7 @@ namespace QuataRen
         {
             if (tid != null)
             {
-                return "{\"od\": {\"ver\": \"1.01\",\"nets\": {\"ver\": \"1.00\",\"ch13\": {\"ver\": \"1.00\",\"ta\": {\"ver\": \"1.00\",\"o\": {\"ver\": \"1.00\",\"merch\": " + tid + "}}}}}}"; ;
+                return "{\"od\": {\"ver\": \"1.01\",\"nets\": {\"ver\": \"1.00\",\"ch13\": {\"ver\": \"1.00\",\"ta\": {\"ver\": \"1.00\",\"o\": {\"ver\": \"1.00\",\"merch\": " + tid + "}}}}}}";
             }
             return "";
         }
@@ -557,11 +556,11 @@ namespace QuataRen
             // A zero or positive hour offset gets an explicit "+", so +01:00 is written as "+01:00"
             // and UTC as "+00:00".
             // GetUtcOffset gives the offset in force now, so daylight saving time is included.
-            string strOffsetSign = string.Format("{0}{1}:{2}", (hours >= 0) ? "+" : "", hours.ToString("00"), minutes.ToString("00"));
+            string utcOffset = string.Format("{0}{1}:{2}", (hours >= 0) ? "+" : "", hours.ToString("00"), minutes.ToString("00"));
 
             // The "s" format gives yyyy-MM-ddTHH:mm:ss with no zone, so the offset is appended
             // here to make a full timestamp.
-            string orderDate = now.ToString("s") + strOffsetSign;
+            string orderDate = now.ToString("s") + utcOffset;
 
             receipt.orderDate = orderDate;
             receipt.orderNumber = "25";
@@ -586,7 +585,7 @@ namespace QuataRen
                 // Item2 is a price in hundredths, so 1995 becomes 19.95. VAT is rounded per unit
                 // before multiplying by the count: at 25 %, 19.95 gives 4.9875, rounded away from
                 // zero to 4.99, and a count of 3 gives a line total of 59.85 with VAT 14.97.
-                itemPrice.value = ((decimal)p.Item2 * (decimal)0.01);
+                itemPrice.value = p.Item2 * 0.01m;
                 itemPrice.vatPercentage = 25;
                 itemPrice.vat = decimal.Round((itemPrice.value * itemPrice.vatPercentage / 100), 2, MidpointRounding.AwayFromZero);
                 line.itemPrice = itemPrice;
@@ -657,9 +656,9 @@ namespace QuataRen
                 id = messageType,
                 allow = (requestAccepted ? 1 : 0)
             };
-            JObject rss = new JObject();
-            rss.Add("confirm", JObject.FromObject(reply));
-            SendJson(JsonConvert.SerializeObject(rss));
+            JObject message = new JObject();
+            message.Add("confirm", JObject.FromObject(reply));
+            SendJson(JsonConvert.SerializeObject(message));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace QuataRen
 			this.imageList1 = new System.Windows.Forms.ImageList(this.components);
 			this.pnlECR = new System.Windows.Forms.Panel();
 			this.pnlTransTypes = new System.Windows.Forms.Panel();
-			this.pnlRespose = new System.Windows.Forms.Panel();
+			this.pnlResponse = new System.Windows.Forms.Panel();
 			this.pnlResult = new System.Windows.Forms.Panel();
 			this.pnlPayment = new System.Windows.Forms.Panel();
 			this.pnlCashBack = new System.Windows.Forms.Panel();
@@ -78,7 +78,7 @@ namespace QuataRen
 			this.menuStrip1.SuspendLayout();
 			this.pnlECR.SuspendLayout();
 			this.pnlTransTypes.SuspendLayout();
-			this.pnlRespose.SuspendLayout();
+			this.pnlResponse.SuspendLayout();
 			this.pnlResult.SuspendLayout();
 			this.pnlPayment.SuspendLayout();
 			this.pnlCashBack.SuspendLayout();
@@ -194,7 +194,7 @@ namespace QuataRen
 			// 
 			this.pnlECR.Controls.Add(this.pnlTransTypes);
 			this.pnlECR.Controls.Add(this.pnlPayment);
-			this.pnlECR.Controls.Add(this.pnlRespose);
+			this.pnlECR.Controls.Add(this.pnlResponse);
 			this.pnlECR.Controls.Add(this.pnlResult);
 			this.pnlECR.Controls.Add(this.pnlCashBack);
 			this.pnlECR.Controls.Add(this.pnlAdminResponse);
@@ -565,11 +565,11 @@ namespace QuataRen
 			this.btnAdvCashCancel.Text = "Cancel";
 			this.btnAdvCashCancel.Click += new System.EventHandler(this.btnHome_Click);
 			// 
-			// pnlRespose
+			// pnlResponse
 			// 
-			this.pnlRespose.Controls.Add(this.tblResponse);
-			this.pnlRespose.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.pnlRespose.Name = "pnlRespose";
+			this.pnlResponse.Controls.Add(this.tblResponse);
+			this.pnlResponse.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlResponse.Name = "pnlResponse";
 			// 
 			// tblResponse
 			// 
@@ -735,7 +735,7 @@ namespace QuataRen
 			this.menuStrip1.ResumeLayout(false);
 			this.pnlECR.ResumeLayout(false);
 			this.pnlTransTypes.ResumeLayout(false);
-			this.pnlRespose.ResumeLayout(false);
+			this.pnlResponse.ResumeLayout(false);
 			this.pnlResult.ResumeLayout(false);
 			this.pnlPayment.ResumeLayout(false);
 			this.pnlCashBack.ResumeLayout(false);

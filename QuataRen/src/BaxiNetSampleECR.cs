@@ -9,11 +9,11 @@ namespace QuataRen
 {
 	public partial class BaxiNetSampleECR : System.Windows.Forms.Form
 	{
+		private BaxiNetController _ctrl;
 		/// <summary>
 		/// _isOpenRequest is true from OpenConnection until the first status reply has been
 		/// handled.
 		/// </summary>
-		private BaxiNetController _ctrl;
 		private bool _isOpenRequest;
 		private List<Tuple<string, int, int>> _products;
 		private string _transType;
@@ -36,7 +36,7 @@ namespace QuataRen
 		private Button btnCardPayment;
 		private Button btnRefund;
 		private Button btnHome;
-		private Panel pnlRespose;
+		private Panel pnlResponse;
 		private Button btnConnectionStatus;
 		private Panel pnlResult;
 		private ImageList imageList1;
@@ -270,7 +270,7 @@ namespace QuataRen
 			ClearDataFields();
 			pnlTransTypes.Visible = false;
 			pnlPayment.Visible = false;
-			pnlRespose.Visible = false;
+			pnlResponse.Visible = false;
 			pnlResult.Visible = false;
 			pnlCashBack.Visible = false;
 			pnlAdminResponse.Visible = false;
@@ -287,7 +287,7 @@ namespace QuataRen
 			}
 			if (panelName == "Response")
 			{
-				pnlRespose.Visible = true;
+				pnlResponse.Visible = true;
 			}
 			if (panelName == "Result")
 			{
@@ -479,7 +479,7 @@ namespace QuataRen
 			{
 				// Only the first local-mode message after OpenConnection sets the connection
 				// status. It counts as connected when it contains "Result: 1".
-				isTerminalConnected = info.Contains("Result: 1") == true ? true : false;
+				isTerminalConnected = info.Contains("Result: 1");
 				btnConnectionStatus.Text = isTerminalConnected ? GlobalProperties.getTranslatedText("5", "Connected") : GlobalProperties.getTranslatedText("6", "Disconnected");
 				btnConnectionStatus.BackColor = isTerminalConnected ? Color.Green : Color.Red;
 				_isOpenRequest = false;
@@ -508,7 +508,7 @@ namespace QuataRen
 
 				if (GlobalProperties.printMode == GlobalProperties.PrintModes.AutoPrint)
 				{
-					printtext(GlobalProperties.lastPrintText);
+					PrintText(GlobalProperties.lastPrintText);
 					// Admin actions stay on the admin panel, where the print text is already
 					// shown.
 					if(!adminExecuted)
@@ -527,8 +527,8 @@ namespace QuataRen
 		{
 			if (_isOpenRequest)
 			{
-				btnConnectionStatus.Text = info.Contains("Result: 1") == true ? GlobalProperties.getTranslatedText("5", "Connected") : GlobalProperties.getTranslatedText("6", "Disconnected");
-				btnConnectionStatus.BackColor = info.Contains("Result: 1") == true ? Color.Green : Color.Red;
+				btnConnectionStatus.Text = info.Contains("Result: 1") ? GlobalProperties.getTranslatedText("5", "Connected") : GlobalProperties.getTranslatedText("6", "Disconnected");
+				btnConnectionStatus.BackColor = info.Contains("Result: 1") ? Color.Green : Color.Red;
 				_isOpenRequest = false;
 			}
 		}
@@ -550,7 +550,7 @@ namespace QuataRen
 			// status is shown as connected.
 			if (_isOpenRequest && info.Contains("ALREADY_OPEN"))
 			{
-				btnConnectionStatus.Text = info.Contains("ALREADY_OPEN")==true ? GlobalProperties.getTranslatedText("5", "Connected") : GlobalProperties.getTranslatedText("6", "Disconnected");
+				btnConnectionStatus.Text = GlobalProperties.getTranslatedText("5", "Connected");
 				btnConnectionStatus.BackColor = Color.Green;
 				isTerminalConnected = true;
 				_isOpenRequest = false;
@@ -590,15 +590,15 @@ namespace QuataRen
 				// uses whatever arrived last.
 				GlobalProperties.lastPrintText = info;
 			}
-else
-{
-		ClearDataFields();
+			else
+			{
+				ClearDataFields();
 				lblResponseText.Text = info;
-GlobalProperties.lastPrintText = info;
+				GlobalProperties.lastPrintText = info;
 			}
 		}
 
-		private void printtext(string printText)
+		private void PrintText(string printText)
 		{
 			// Printing is skipped without error while isTerminalConnected is false.
 			if (!isTerminalConnected)
@@ -630,7 +630,7 @@ GlobalProperties.lastPrintText = info;
 			}
 		}
 
-		private delegate void AddActivateOperatorConfirmationDelegate(int windowType, int messageType, string infoText, string lableText);
+		private delegate void AddActivateOperatorConfirmationDelegate(int windowType, int messageType, string infoText, string labelText);
 		private void ShowOperatorConfirmationDialog(int messageType, string infoText)
 		{
 			if (this.InvokeRequired)
@@ -641,11 +641,11 @@ GlobalProperties.lastPrintText = info;
 			ActivateOperatorConfirmationDialog(0, messageType, infoText);
 		}
 
-		private void ActivateOperatorConfirmationDialog(int windowType, int messageType, string infoText, string lableText = "")
+		private void ActivateOperatorConfirmationDialog(int windowType, int messageType, string infoText, string labelText = "")
 		{
 			// Shown modeless so terminal events keep arriving. The dialog is remembered so a later
 			// local-mode message can dispose it.
-			ConfirmationDialog window = new ConfirmationDialog(windowType, messageType, infoText, 10, lableText);
+			ConfirmationDialog window = new ConfirmationDialog(windowType, messageType, infoText, 10, labelText);
 			window.AddButtonClickListener(this.OperatorConfirmationDialogButton_Click);
 			pendingUserDialog = window;
 			window.Show();
@@ -666,7 +666,7 @@ GlobalProperties.lastPrintText = info;
 				{
 					if (senderDialog.AcceptButton == senderButton)
 					{
-						printtext(GlobalProperties.lastPrintText);
+						PrintText(GlobalProperties.lastPrintText);
 					}
 					ProcessResult();
 					GlobalProperties.LastTransaction = null;

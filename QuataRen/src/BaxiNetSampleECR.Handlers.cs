@@ -84,7 +84,7 @@ namespace QuataRen
             }
             
             // Types that match no branch keep "0,00" as the shown amount.
-            lblProcessingAmount.Text = lblProcessingAmount.Text = GlobalProperties.getTranslatedText(lblProcessingAmount.Tag.ToString(), lblProcessingAmount.Text) + " \r\n" + displayamount;
+            lblProcessingAmount.Text = GlobalProperties.getTranslatedText(lblProcessingAmount.Tag.ToString(), lblProcessingAmount.Text) + " \r\n" + displayamount;
 
             ShowPanel("Response");
         }
@@ -105,7 +105,7 @@ namespace QuataRen
         private void txtTotalAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // handle Enter/Return key
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnProcessCashback.PerformClick();
                 return;
@@ -120,7 +120,7 @@ namespace QuataRen
         private void txtAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // handle Enter/Return key
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnProcessPayment.PerformClick();
                 return;
@@ -133,7 +133,7 @@ namespace QuataRen
         private void txtCashBackAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // handle Enter/Return key
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnProcessCashback.PerformClick();
                 return;
@@ -146,7 +146,7 @@ namespace QuataRen
         private void txtAdvCashAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // handle Enter/Return key
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnAdvCashProcessPayment.PerformClick();
                 return;
@@ -157,7 +157,7 @@ namespace QuataRen
         }
 
 
-        private void txtMerchantAndTerminalId_TextChanged(object sender, KeyPressEventArgs e)
+        private void txtMerchantAndTerminalId_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = !char.IsDigit(e.KeyChar) && !(e.KeyChar == (char)Keys.Back);
             lblPaymentError.Text = "";
@@ -180,7 +180,7 @@ namespace QuataRen
         /// </summary>
         private void textbox_TextChanged(object sender, EventArgs e)
         {
-            System.Globalization.CultureInfo momsdk = new System.Globalization.CultureInfo("fi-FI");
+            System.Globalization.CultureInfo amountCulture = new System.Globalization.CultureInfo("fi-FI");
 
             // Empty input is reset to "0,00", so the amount parses later never see an empty string
             // from this path.
@@ -190,7 +190,7 @@ namespace QuataRen
                 return;
             }
 
-            (sender as TextBox).Text = string.Format(momsdk, "{0:C}", double.Parse((sender as TextBox).Text.Trim().Replace(",", "").Replace("\u00A0", "")) / 100).Replace(" €", "").Replace("\u00A0", ""); // Nbsp corresponds to 160 in ascii table
+            (sender as TextBox).Text = string.Format(amountCulture, "{0:C}", double.Parse((sender as TextBox).Text.Trim().Replace(",", "").Replace("\u00A0", "")) / 100).Replace(" €", "").Replace("\u00A0", ""); // Nbsp corresponds to 160 in ascii table
             (sender as TextBox).SelectionStart = (sender as TextBox).Text.Length;
             (sender as TextBox).SelectionLength = 0;
         }
@@ -200,7 +200,7 @@ namespace QuataRen
             // Reprints only when the dialog is confirmed and a receipt text has been stored.
             if (lastReceiptWindow.ShowDialog(this) == DialogResult.OK && GlobalProperties.lastPrintText != "")
             {
-                printtext(GlobalProperties.lastPrintText);
+                PrintText(GlobalProperties.lastPrintText);
             }
         }
 
