@@ -268,7 +268,7 @@ namespace Tests
             Ui.SetText(form, "textBoxClientID", "ECR2");
             Ui.SetText(form, "textBoxLogFilePrefix", "a/b");
             Open2();
-            Assert.StartsWith("LogFilePrefix must be filled in", Ui.Text(form, "errMegLogFilePrefix"));
+            Assert.StartsWith("LogFilePrefix must be filled in", Ui.Text(form, "errMsgLogFilePrefix"));
 
             Ui.SetText(form, "textBoxLogFilePrefix", "");
             Ui.SetText(form, "textBoxComPort", "x");
@@ -279,7 +279,7 @@ namespace Tests
             Ui.SetText(form, "textBoxSocketListener", "1");
             Ui.SetText(form, "textBoxSocketListenerPort", "1023");
             Open2();
-            Assert.StartsWith("SocketListenerPort must be a number between", Ui.Text(form, "errMegSocketListenerPort"));
+            Assert.StartsWith("SocketListenerPort must be a number between", Ui.Text(form, "errMsgSocketListenerPort"));
             Assert.Equal("Open Failed 0", Ui.Text(form, "textBoxResult2"));
 
             Ui.SetText(form, "textBoxSocketListenerPort", "6001");

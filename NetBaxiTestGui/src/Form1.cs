@@ -20,7 +20,7 @@ namespace NetBaxiTestGui
     public class Form1 : Form
     {
         /// <summary>
-        /// Matches the Unix, MacOSX and legacy Mono Unix values (4, 6, 128) of PlatformID. On
+        /// Matches the Unix and MacOSX values of PlatformID and the legacy Mono Unix value 128. On
         /// Windows it returns false.
         /// </summary>
         public static bool IsLinux
@@ -28,7 +28,7 @@ namespace NetBaxiTestGui
             get
             {
                 int p = (int)Environment.OSVersion.Platform;
-                return (p == 4) || (p == 6) || (p == 128);
+                return (p == (int)PlatformID.Unix) || (p == (int)PlatformID.MacOSX) || (p == 128);
             }
         }
 
@@ -143,10 +143,10 @@ namespace NetBaxiTestGui
         private Label label15;
         private Label errMsgBaudRate;
 
-        private Label errMegLogFilePrefix;
+        private Label errMsgLogFilePrefix;
         private Label errMsgComPort;
         private Label errMsgSocketListener;
-        private Label errMegSocketListenerPort;
+        private Label errMsgSocketListenerPort;
         private Label errMsgClientId;
         private ErrorProvider errorProvider;
         private bool bExitWithoutClose = false;
@@ -223,7 +223,7 @@ namespace NetBaxiTestGui
         {
             Assembly a = typeof(BaxiCtrl).Assembly;
             Console.WriteLine(a);
-            return (BaxiCtrl)a.CreateInstance("BBS.BAXI.BaxiCtrl");
+            return a.CreateInstance("BBS.BAXI.BaxiCtrl");
         }
 
         public static void EnableTab(TabPage page, bool enable)
@@ -317,10 +317,10 @@ namespace NetBaxiTestGui
             this.buttonBiBAdmin = new System.Windows.Forms.Button();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.errMsgBaudRate = new System.Windows.Forms.Label();
-            this.errMegLogFilePrefix = new System.Windows.Forms.Label();
+            this.errMsgLogFilePrefix = new System.Windows.Forms.Label();
             this.errMsgComPort = new System.Windows.Forms.Label();
             this.errMsgSocketListener = new System.Windows.Forms.Label();
-            this.errMegSocketListenerPort = new System.Windows.Forms.Label();
+            this.errMsgSocketListenerPort = new System.Windows.Forms.Label();
             this.errMsgClientId = new System.Windows.Forms.Label();
             this.textBoxMethodReject2 = new System.Windows.Forms.TextBox();
             this.textBoxResult2 = new System.Windows.Forms.TextBox();
@@ -728,10 +728,10 @@ namespace NetBaxiTestGui
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.errMsgBaudRate);
-            this.tabPage1.Controls.Add(this.errMegLogFilePrefix);
+            this.tabPage1.Controls.Add(this.errMsgLogFilePrefix);
             this.tabPage1.Controls.Add(this.errMsgComPort);
             this.tabPage1.Controls.Add(this.errMsgSocketListener);
-            this.tabPage1.Controls.Add(this.errMegSocketListenerPort);
+            this.tabPage1.Controls.Add(this.errMsgSocketListenerPort);
             this.tabPage1.Controls.Add(this.errMsgClientId);
             this.tabPage1.Controls.Add(this.textBoxMethodReject2);
             this.tabPage1.Controls.Add(this.textBoxResult2);
@@ -757,13 +757,13 @@ namespace NetBaxiTestGui
             this.errMsgBaudRate.Size = new System.Drawing.Size(0, 13);
             this.errMsgBaudRate.TabIndex = 15;
             // 
-            // errMegLogFilePrefix
+            // errMsgLogFilePrefix
             // 
-            this.errMegLogFilePrefix.AutoSize = true;
-            this.errMegLogFilePrefix.Location = new System.Drawing.Point(232, 73);
-            this.errMegLogFilePrefix.Name = "errMegLogFilePrefix";
-            this.errMegLogFilePrefix.Size = new System.Drawing.Size(0, 13);
-            this.errMegLogFilePrefix.TabIndex = 14;
+            this.errMsgLogFilePrefix.AutoSize = true;
+            this.errMsgLogFilePrefix.Location = new System.Drawing.Point(232, 73);
+            this.errMsgLogFilePrefix.Name = "errMsgLogFilePrefix";
+            this.errMsgLogFilePrefix.Size = new System.Drawing.Size(0, 13);
+            this.errMsgLogFilePrefix.TabIndex = 14;
             // 
             // errMsgComPort
             // 
@@ -781,14 +781,14 @@ namespace NetBaxiTestGui
             this.errMsgSocketListener.Size = new System.Drawing.Size(0, 13);
             this.errMsgSocketListener.TabIndex = 12;
             // 
-            // errMegSocketListenerPort
+            // errMsgSocketListenerPort
             // 
-            this.errMegSocketListenerPort.AutoSize = true;
-            this.errMegSocketListenerPort.Location = new System.Drawing.Point(232, 163);
-            this.errMegSocketListenerPort.Name = "errMegSocketListenerPort";
-            this.errMegSocketListenerPort.Size = new System.Drawing.Size(0, 13);
-            this.errMegSocketListenerPort.TabIndex = 11;
-            this.errMegSocketListenerPort.UseMnemonic = false;
+            this.errMsgSocketListenerPort.AutoSize = true;
+            this.errMsgSocketListenerPort.Location = new System.Drawing.Point(232, 163);
+            this.errMsgSocketListenerPort.Name = "errMsgSocketListenerPort";
+            this.errMsgSocketListenerPort.Size = new System.Drawing.Size(0, 13);
+            this.errMsgSocketListenerPort.TabIndex = 11;
+            this.errMsgSocketListenerPort.UseMnemonic = false;
             // 
             // errMsgClientId
             // 
@@ -886,7 +886,7 @@ namespace NetBaxiTestGui
             this.textBoxClientID.Name = "textBoxClientID";
             this.textBoxClientID.Size = new System.Drawing.Size(58, 21);
             this.textBoxClientID.TabIndex = 7;
-            this.textBoxClientID.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
+            this.textBoxClientID.TextChanged += new System.EventHandler(this.textBoxClientID_TextChanged);
             // 
             // label11
             // 
@@ -1576,7 +1576,7 @@ namespace NetBaxiTestGui
             // "start" is set by TransferAmount and by the Administration button. The printed
             // duration runs from the last of those calls to this result.
             finish = DateTime.Now;
-            form1.richTextBoxLocalModeResultData.AppendText(string.Format("AddLMResult()\n"));
+            form1.richTextBoxLocalModeResultData.AppendText("AddLMResult()\n");
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("Total operation time: {0}\n", finish.Subtract(start)));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("LocalModeResultData: {0}\n", args.LocalModeResultData));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   Result: {0}\n", args.Result));
@@ -1609,7 +1609,7 @@ namespace NetBaxiTestGui
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   EncryptedPAN : {0}\n", args.EncryptedPAN));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   AccountType : {0}\n", args.AccountType));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   OptionalData : {0}\n", args.OptionalData));
-            form1.richTextBoxLocalModeResultData.AppendText(string.Format("   XZ Counter : {0}\n", args.XZCounter.ToString()));
+            form1.richTextBoxLocalModeResultData.AppendText(string.Format("   XZ Counter : {0}\n", args.XZCounter));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   TransactionType : {0}\n", args.TransactionType));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   PAR : {0}\n", args.PAR));
             // With TerminalReady at 0, no ready event arrives, so the local mode result advances
@@ -1622,7 +1622,7 @@ namespace NetBaxiTestGui
 
         private void AddLastFinancialResult(Form1 form1, LastFinancialResultEventArgs args)
         {
-            form1.richTextBoxLocalModeResultData.AppendText(string.Format("AddLastFinancialResult()\n"));
+            form1.richTextBoxLocalModeResultData.AppendText("AddLastFinancialResult()\n");
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("ResultData: {0}\n", args.ResultData));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   Result: {0}\n", args.Result));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   AccumulatorUpdate: 0x{0:X2}\n", args.AccumulatorUpdate));
@@ -1656,7 +1656,6 @@ namespace NetBaxiTestGui
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   OptionalData : {0}\n", args.OptionalData));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   TransactionType : {0}\n", args.TransactionType));
             form1.richTextBoxLocalModeResultData.AppendText(string.Format("   PAR : {0}\n", args.PAR));
-            return;
         }
 
         private delegate void AddErrorDelegate(Form1 f, int errorCode, string errorString);
@@ -1767,11 +1766,11 @@ namespace NetBaxiTestGui
             // currently held by the SendTLD dialog as a "REQ", after the optional delay.
             if (this.IsGetCustInfoAfterCardInsertTestOn && tldDataArray[1] == "1013" && tldDataArray[2] == "0001" && tldDataArray[3] == "1")
             {
-                byte[] curInfoFields = formSendTld.GetTLDField();
-                SendTldArgs tldCustGifoReqArgs = new SendTldArgs();
+                byte[] custInfoFields = formSendTld.GetTLDField();
+                SendTldArgs tldCustInfoReqArgs = new SendTldArgs();
 
-                tldCustGifoReqArgs.TldType = "REQ";
-                tldCustGifoReqArgs.TldField = curInfoFields;
+                tldCustInfoReqArgs.TldType = "REQ";
+                tldCustInfoReqArgs.TldField = custInfoFields;
                 if (this.IsGetCustInfoAfterCardInsertTestOnDelayInmS > 0)
                 {
                     // This runs on the UI thread (it is reached through Invoke), so the form does
@@ -1779,7 +1778,7 @@ namespace NetBaxiTestGui
                     // control's range.
                     Thread.Sleep(IsGetCustInfoAfterCardInsertTestOnDelayInmS);
                 }
-                SendTLD(baxiDll, tldCustGifoReqArgs);
+                SendTLD(baxiDll, tldCustInfoReqArgs);
             }
             else if (checkBoxSendTaAfterGciResp.Checked && tldDataArray[1] == "2000")
             {
@@ -1878,7 +1877,6 @@ namespace NetBaxiTestGui
             }
             catch (TargetInvocationException tEx) when (tEx.InnerException is COMException)
             {
-                int errorCode = ((COMException)tEx.InnerException).ErrorCode;
             }
 
             CheckMethodRejected(baxiDll, result);
@@ -1995,7 +1993,7 @@ namespace NetBaxiTestGui
             // The Origin field is parsed as hexadecimal. The default "32" becomes 50.
             TransferCardDataArgs transferCardDataArgs = new TransferCardDataArgs(int.Parse(textBox_Track.Text,
                                                                                             NumberStyles.AllowHexSpecifier),
-                                                                                            textBoxTransferCardData.Text.ToString());
+                                                                                            textBoxTransferCardData.Text);
             this.TransferCardData(baxiDll, transferCardDataArgs);
         }
 
@@ -2028,86 +2026,86 @@ namespace NetBaxiTestGui
                         SetStringProperty(baxiDll, "VendorInfoExtended", propertyNewValue);
                         break;
                     case FormProperties.Properties.BaudRate:
-                        SetIntProperty(baxiDll, "BaudRate", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "BaudRate", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.HostPort:
-                        SetIntProperty(baxiDll, "HostPort", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "HostPort", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.TraceLevel:
-                        SetIntProperty(baxiDll, "TraceLevel", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "TraceLevel", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.ComPort:
-                        SetIntProperty(baxiDll, "ComPort", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "ComPort", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.IndicateEotTransaction:
-                        SetIntProperty(baxiDll, "IndicateEotTransaction", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "IndicateEotTransaction", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.CutterSupport:
-                        SetIntProperty(baxiDll, "CutterSupport", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "CutterSupport", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.PrinterWidth:
-                        SetIntProperty(baxiDll, "PrinterWidth", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "PrinterWidth", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.DisplayWidth:
-                        SetIntProperty(baxiDll, "DisplayWidth", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "DisplayWidth", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.PowerCycleCheck:
-                        SetIntProperty(baxiDll, "PowerCycleCheck", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "PowerCycleCheck", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.TidSupervision:
-                        SetIntProperty(baxiDll, "TidSupervision", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "TidSupervision", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.AutoGetCustomerInfo:
-                        SetIntProperty(baxiDll, "AutoGetCustomerInfo", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "AutoGetCustomerInfo", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.TerminalReady:
-                        SetIntProperty(baxiDll, "TerminalReady", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "TerminalReady", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.UseDisplayTextID:
-                        SetIntProperty(baxiDll, "UseDisplayTextID", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "UseDisplayTextID", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.UseExtendedLocalMode:
-                        SetIntProperty(baxiDll, "UseExtendedLocalMode", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "UseExtendedLocalMode", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.UseSplitDisplayText:
-                        SetIntProperty(baxiDll, "UseSplitDisplayText", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "UseSplitDisplayText", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.AlwaysUseTotalAmountInExtendedLM:
-                        SetIntProperty(baxiDll, "AlwaysUseTotalAmountInExtendedLM", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "AlwaysUseTotalAmountInExtendedLM", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.SocketListener:
-                        SetIntProperty(baxiDll, "SocketListener", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "SocketListener", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.SocketListenerPort:
-                        SetIntProperty(baxiDll, "SocketListenerPort", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "SocketListenerPort", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.LogAutoDeleteDays:
-                        SetIntProperty(baxiDll, "LogAutoDeleteDays", Int32.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "LogAutoDeleteDays", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.PreventLoyaltyFromPurchase:
-                        SetIntProperty(baxiDll, "PreventLoyaltyFromPurchase", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "PreventLoyaltyFromPurchase", int.Parse(propertyNewValue));
                         break;
 
                     case FormProperties.Properties.UseMultiCurrency:
-                        SetIntProperty(baxiDll, "UseMultiCurrency", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "UseMultiCurrency", int.Parse(propertyNewValue));
                         break;
 
                     case FormProperties.Properties.PinByPass:
-                        SetIntProperty(baxiDll, "PinByPass", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "PinByPass", int.Parse(propertyNewValue));
                         break;
 
                     case FormProperties.Properties.EnableEcrForm:
-                        SetIntProperty(baxiDll, "EnableEcrForm", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "EnableEcrForm", int.Parse(propertyNewValue));
                         break;
 
                     case FormProperties.Properties.BluetoothTunnel:
-                        SetIntProperty(baxiDll, "BluetoothTunnel", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "BluetoothTunnel", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.UseMultiInstance:
-                        SetIntProperty(baxiDll, "UseMultiInstance", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "UseMultiInstance", int.Parse(propertyNewValue));
                         break;
                     case FormProperties.Properties.LinkControlTimeout:
-                        SetIntProperty(baxiDll, "LinkControlTimeout", int.Parse(propertyNewValue.ToString()));
+                        SetIntProperty(baxiDll, "LinkControlTimeout", int.Parse(propertyNewValue));
                         break;
                     default:
                         break;
@@ -2343,7 +2341,6 @@ namespace NetBaxiTestGui
                     // COM errors from Open or Close, which the reflection call wraps, are caught
                     // and dropped, so one failed cycle does not break the test. The next event can
                     // still advance it.
-                    int errorCode = ((COMException)tEx.InnerException).ErrorCode;
                 }
             }
             else
@@ -2454,8 +2451,8 @@ namespace NetBaxiTestGui
             errMsgClientId.Text = string.Empty;
             errMsgComPort.Text = string.Empty;
             errMsgSocketListener.Text = string.Empty;
-            errMegSocketListenerPort.Text = string.Empty;
-            errMegLogFilePrefix.Text = string.Empty;
+            errMsgSocketListenerPort.Text = string.Empty;
+            errMsgLogFilePrefix.Text = string.Empty;
         }
 
         private void ShowMethodReject(Object dll)
@@ -2619,7 +2616,7 @@ namespace NetBaxiTestGui
         {
         }
 
-        private void textBox5_TextChanged(object sender, EventArgs e)
+        private void textBoxClientID_TextChanged(object sender, EventArgs e)
         {
         }
 
@@ -2686,11 +2683,10 @@ namespace NetBaxiTestGui
                 }
 
             }
-            catch (COMException exception) //trap exception
+            catch (COMException) //trap exception
             {
                 // COM errors from Open are dropped. The result then stays 0 and is shown as "Open
                 // Failed 0".
-                int ierror = exception.ErrorCode;
             }
 
             if (open_connection_err == 0)
@@ -2743,7 +2739,7 @@ namespace NetBaxiTestGui
                 }
                 else
                 {
-                    this.errMegLogFilePrefix.Text = "LogFilePrefix must be filled in with a correct \r\n file name value!";
+                    this.errMsgLogFilePrefix.Text = "LogFilePrefix must be filled in with a correct \r\n file name value!";
                     return false;
                 }
             }
@@ -2811,19 +2807,19 @@ namespace NetBaxiTestGui
                     }
                     else
                     {
-                        this.errMegSocketListenerPort.Text = "SocketListenerPort must be a number between \r\n 1023 and 65535";
+                        this.errMsgSocketListenerPort.Text = "SocketListenerPort must be a number between \r\n 1023 and 65535";
                         return false;
                     }
                 }
                 else
                 {
-                    this.errMegSocketListenerPort.Text = "SocketListenerPort must have an integer value!";
+                    this.errMsgSocketListenerPort.Text = "SocketListenerPort must have an integer value!";
                     return false;
                 }
             }
             else
             {
-                this.errMegSocketListenerPort.Text = "SocketListenerPort must be added for \r\n a TCP connection!";
+                this.errMsgSocketListenerPort.Text = "SocketListenerPort must be added for \r\n a TCP connection!";
             }
             return true;
         }
@@ -2898,10 +2894,9 @@ namespace NetBaxiTestGui
 
         private void button2_Click(object sender, EventArgs e)
         {
-            String stringAddress = "";
             ResetTextBoxes();
-            
-            stringAddress = this.textBoxBluetoothAddress.Text;
+
+            String stringAddress = this.textBoxBluetoothAddress.Text;
 
             // An empty address or "0" asks the library for the first paired companion, and writes
             // that address back into the field.
@@ -2925,25 +2920,17 @@ namespace NetBaxiTestGui
         /// </summary>
         internal int Open(Object baxiDll)
         {
-            int result;
-            result = (int)(baxiDll.GetType().GetMethod("Open").Invoke(baxiDll, null));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("Open").Invoke(baxiDll, null);
         }
 
         internal bool IsOpen(Object baxiDll)
         {
-            bool result;
-
-            result = (bool)(baxiDll.GetType().GetMethod("IsOpen").Invoke(baxiDll, null));
-            return result;
+            return (bool)baxiDll.GetType().GetMethod("IsOpen").Invoke(baxiDll, null);
         }
 
         internal int Close(Object baxiDll)
         {
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("Close").Invoke(baxiDll, null));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("Close").Invoke(baxiDll, null);
         }
 
         internal int Dispose(Object baxiDll)
@@ -2954,68 +2941,37 @@ namespace NetBaxiTestGui
         internal int TransferAmount(Object baxiDll, BBS.BAXI.TransferAmountArgs args)
         {
             start = DateTime.Now;
-
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("TransferAmount").Invoke(baxiDll, parameters));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("TransferAmount").Invoke(baxiDll, new object[] { args });
         }
 
         internal int Administration(Object baxiDll, BBS.BAXI.AdministrationArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("Administration").Invoke(baxiDll, parameters));
-            return result;
-
+            return (int)baxiDll.GetType().GetMethod("Administration").Invoke(baxiDll, new object[] { args });
         }
 
         internal int SendTLD(Object baxiDll, BBS.BAXI.SendTldArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("SendTLD").Invoke(baxiDll, parameters));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("SendTLD").Invoke(baxiDll, new object[] { args });
         }
 
         internal int SendJson(Object baxiDll, BBS.BAXI.SendJsonArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("SendJson").Invoke(baxiDll, parameters));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("SendJson").Invoke(baxiDll, new object[] { args });
         }
 
         internal int TransferCardData(Object baxiDll, BBS.BAXI.TransferCardDataArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("TransferCardData").Invoke(baxiDll, parameters));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("TransferCardData").Invoke(baxiDll, new object[] { args });
         }
 
         internal int BiBAdministration(Object baxiDll, BBS.BAXI.BiBAdministrationArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("BiBAdministration").Invoke(baxiDll, parameters));
-            return result;
+            return (int)baxiDll.GetType().GetMethod("BiBAdministration").Invoke(baxiDll, new object[] { args });
         }
 
         internal int BiBTransaction(Object baxiDll, BBS.BAXI.BiBTransactionArgs args)
         {
-            object[] parameters = new object[] { args };
-            int result;
-
-            result = (int)(baxiDll.GetType().GetMethod("BiBTransaction").Invoke(baxiDll, parameters));
-            return result;
-
+            return (int)baxiDll.GetType().GetMethod("BiBTransaction").Invoke(baxiDll, new object[] { args });
         }
 
         internal bool GetTLDTag(Object baxiDll, byte[] wantedTldTag, byte[] tldBuffer, out byte[] wantedTldTagValue)
@@ -3033,19 +2989,12 @@ namespace NetBaxiTestGui
 
         internal String GetFirstPairedCompanionAddress(Object baxiDll)
         {
-            String result;
-
-            result = (String)(baxiDll.GetType().GetMethod("GetFirstPairedCompanionAddress").Invoke(baxiDll, null));
-            return result;
+            return (String)baxiDll.GetType().GetMethod("GetFirstPairedCompanionAddress").Invoke(baxiDll, null);
         }
 
-        internal bool ActivateCompanion(Object baxiDll, String address) {
-
-            object[] parameters = new object[] { address };
-            bool result;
-
-            result = (bool)(baxiDll.GetType().GetMethod("ActivateCompanion").Invoke(baxiDll, parameters));
-            return result;
+        internal bool ActivateCompanion(Object baxiDll, String address)
+        {
+            return (bool)baxiDll.GetType().GetMethod("ActivateCompanion").Invoke(baxiDll, new object[] { address });
         }
 
         /// <summary>
@@ -3054,8 +3003,7 @@ namespace NetBaxiTestGui
         /// </summary>
         internal String GetStringProperty(object baxiDll, string property)
         {
-            string result = (string)(baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null));
-            return result;
+            return (string)baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null);
         }
 
 
@@ -3066,8 +3014,7 @@ namespace NetBaxiTestGui
 
         internal int GetIntProperty(object baxiDll, string property)
         {
-            int result = (int)(baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null));
-            return result;
+            return (int)baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null);
         }
 
         internal void SetIntProperty(object baxiDll, string property, int value)
@@ -3077,10 +3024,7 @@ namespace NetBaxiTestGui
 
         internal byte[] GetByteArrayProperty(object baxiDll, string property)
         {
-            byte[] result;
-
-            result = (byte[])(baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null));
-            return result;
+            return (byte[])baxiDll.GetType().GetProperty(property).GetValue(baxiDll, null);
         }
 
         private void btnIsOpen_Click(object sender, EventArgs e)
@@ -3148,11 +3092,10 @@ namespace NetBaxiTestGui
         /// </summary>
         private String GetPathForAgent(String currentPath)
         {
-            String chEnd = @"\baxi.agent\";
-            // 12 is the length of "\baxi.agent\", so len is the index just past the marker. A path
-            // without the marker is kept whole.
-            var len = currentPath.IndexOf(chEnd) + 12;//\baxi.agent\ has lenght 12
-            return len < 12 ? currentPath : currentPath.Remove(len, currentPath.Length - len);
+            String agentFolder = @"\baxi.agent\";
+            // len is the index just past the marker. A path without the marker is kept whole.
+            var len = currentPath.IndexOf(agentFolder) + agentFolder.Length;
+            return len < agentFolder.Length ? currentPath : currentPath.Remove(len, currentPath.Length - len);
         }
     }
 }

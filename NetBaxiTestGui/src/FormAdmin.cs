@@ -563,11 +563,11 @@ namespace NetBaxiTestGui
         /// </summary>
         private void FormAdmin_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if ((int)(e.KeyChar) == 13 ) //Enter key pressed
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 buttonOK.PerformClick();
             }
-            if ((int)(e.KeyChar) == 27 ) //Esc key pressed
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 buttonCancel.PerformClick();
 

@@ -41,7 +41,7 @@ namespace NetBaxiTestGui
             this.textBoxIssueDate = new System.Windows.Forms.TextBox();
             this.textBoxPrefixInfo5 = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.textBoxtKidNoInfo4 = new System.Windows.Forms.TextBox();
+            this.textBoxKidNoInfo4 = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.textBoxCommissionDate = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
@@ -222,7 +222,7 @@ namespace NetBaxiTestGui
             this.groupBoxMethodProperties.Controls.Add(this.textBoxIssueDate);
             this.groupBoxMethodProperties.Controls.Add(this.textBoxPrefixInfo5);
             this.groupBoxMethodProperties.Controls.Add(this.label5);
-            this.groupBoxMethodProperties.Controls.Add(this.textBoxtKidNoInfo4);
+            this.groupBoxMethodProperties.Controls.Add(this.textBoxKidNoInfo4);
             this.groupBoxMethodProperties.Controls.Add(this.label4);
             this.groupBoxMethodProperties.Controls.Add(this.textBoxCommissionDate);
             this.groupBoxMethodProperties.Controls.Add(this.label3);
@@ -327,13 +327,13 @@ namespace NetBaxiTestGui
             this.label5.TabIndex = 26;
             this.label5.Text = "Prefix/Info5";
             // 
-            // textBoxtKidNoInfo4
+            // textBoxKidNoInfo4
             // 
-            this.textBoxtKidNoInfo4.Location = new System.Drawing.Point(112, 297);
-            this.textBoxtKidNoInfo4.Name = "textBoxtKidNoInfo4";
-            this.textBoxtKidNoInfo4.Size = new System.Drawing.Size(183, 20);
-            this.textBoxtKidNoInfo4.TabIndex = 25;
-            this.textBoxtKidNoInfo4.Text = "1234567890123456789012345";
+            this.textBoxKidNoInfo4.Location = new System.Drawing.Point(112, 297);
+            this.textBoxKidNoInfo4.Name = "textBoxKidNoInfo4";
+            this.textBoxKidNoInfo4.Size = new System.Drawing.Size(183, 20);
+            this.textBoxKidNoInfo4.TabIndex = 25;
+            this.textBoxKidNoInfo4.Text = "1234567890123456789012345";
             // 
             // label4
             // 
@@ -511,7 +511,7 @@ namespace NetBaxiTestGui
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox textBoxCommissionDate;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox textBoxtKidNoInfo4;
+        private System.Windows.Forms.TextBox textBoxKidNoInfo4;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox textBoxPrefixInfo5;
         private System.Windows.Forms.Label label5;

@@ -108,7 +108,7 @@ namespace NetBaxiTestGui
             textBoxAccountNoInfo1.Enabled = false;
             textBoxBuntNumInfo2.Enabled = false;
             textBoxFormNumInfo3.Enabled = false;
-            textBoxtKidNoInfo4.Enabled = false;
+            textBoxKidNoInfo4.Enabled = false;
             textBoxPrefixInfo5.Enabled = false;
             textBoxCommissionDate.Enabled = false;
             textBoxValidDate.Enabled = false;
@@ -136,7 +136,7 @@ namespace NetBaxiTestGui
                     textBoxAccountNoInfo1.Enabled = true;
                     textBoxBuntNumInfo2.Enabled = true;
                     textBoxFormNumInfo3.Enabled = true;
-                    textBoxtKidNoInfo4.Enabled = true;
+                    textBoxKidNoInfo4.Enabled = true;
                     textBoxPrefixInfo5.Enabled = true;
                     textBoxCommissionDate.Enabled = true;
                     break;
@@ -221,8 +221,8 @@ namespace NetBaxiTestGui
                 case transType.GiroDeposit:
                     // An empty KID field selects code "1" and leaves KID out of the string. Any
                     // KID text selects "7" and puts it between the form number and the prefix.
-                    if ((textBoxtKidNoInfo4.Text == null) || 
-                        (textBoxtKidNoInfo4.Text.Length == 0))
+                    if ((textBoxKidNoInfo4.Text == null) || 
+                        (textBoxKidNoInfo4.Text.Length == 0))
                     {
                         _transactionData = 
                                "1" +
@@ -241,7 +241,7 @@ namespace NetBaxiTestGui
                                 textBoxAccountNoInfo1.Text +
                                 textBoxBuntNumInfo2.Text +
                                 textBoxFormNumInfo3.Text +
-                                textBoxtKidNoInfo4.Text +
+                                textBoxKidNoInfo4.Text +
                                 textBoxPrefixInfo5.Text +
                                 textBoxCommissionDate.Text;
                     }

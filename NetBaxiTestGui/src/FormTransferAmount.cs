@@ -246,7 +246,7 @@ namespace NetBaxiTestGui
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();
 			this.groupBox3.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.label1.Location = new Point(8, 8);
 			this.label1.Name = "label1";
 			this.label1.Size = new Size(100, 16);
@@ -522,40 +522,40 @@ namespace NetBaxiTestGui
 			this.buttonAutoDCC.Text = "Auto DCC";
 			this.buttonAutoDCC.UseVisualStyleBackColor = true;
 			this.buttonAutoDCC.Click += new EventHandler(this.buttonAutoDCC_Click);
-			base.AutoScaleBaseSize = new Size(5, 13);
-			base.ClientSize = new Size(784, 562);
-			base.Controls.Add(this.buttonAutoDCC);
-			base.Controls.Add(this.buttonAllData);
-			base.Controls.Add(this.buttonTxnRefNr);
-			base.Controls.Add(this.buttonMultiTerminal);
-			base.Controls.Add(this.textBoxOptionalData);
-			base.Controls.Add(this.labelOptionalData);
-			base.Controls.Add(this.textBoxAuthCode);
-			base.Controls.Add(this.label9);
-			base.Controls.Add(this.groupBox3);
-			base.Controls.Add(this.groupBox2);
-			base.Controls.Add(this.groupBox1);
-			base.Controls.Add(this.label8);
-			base.Controls.Add(this.textBoxPCC);
-			base.Controls.Add(this.buttonCancel);
-			base.Controls.Add(this.buttonOK);
-			base.Controls.Add(this.textBoxOperID);
-			base.Controls.Add(this.label1);
-			base.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
-			base.KeyPreview = true;
-			base.Name = "FormTransferAmount";
-			base.StartPosition = FormStartPosition.CenterParent;
+			this.AutoScaleBaseSize = new Size(5, 13);
+			this.ClientSize = new Size(784, 562);
+			this.Controls.Add(this.buttonAutoDCC);
+			this.Controls.Add(this.buttonAllData);
+			this.Controls.Add(this.buttonTxnRefNr);
+			this.Controls.Add(this.buttonMultiTerminal);
+			this.Controls.Add(this.textBoxOptionalData);
+			this.Controls.Add(this.labelOptionalData);
+			this.Controls.Add(this.textBoxAuthCode);
+			this.Controls.Add(this.label9);
+			this.Controls.Add(this.groupBox3);
+			this.Controls.Add(this.groupBox2);
+			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.label8);
+			this.Controls.Add(this.textBoxPCC);
+			this.Controls.Add(this.buttonCancel);
+			this.Controls.Add(this.buttonOK);
+			this.Controls.Add(this.textBoxOperID);
+			this.Controls.Add(this.label1);
+			this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+			this.KeyPreview = true;
+			this.Name = "FormTransferAmount";
+			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "FormTransferAmount";
-			base.Activated += new EventHandler(this.FormTransferAmount_Activated);
-			base.KeyPress += new KeyPressEventHandler(this.FormTransferAmount_KeyPress);
+			this.Activated += new EventHandler(this.FormTransferAmount_Activated);
+			this.KeyPress += new KeyPressEventHandler(this.FormTransferAmount_KeyPress);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			this.groupBox2.ResumeLayout(false);
 			this.groupBox2.PerformLayout();
 			this.groupBox3.ResumeLayout(false);
 			this.groupBox3.PerformLayout();
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 
 		private void FormTransferAmount_Activated(object sender, EventArgs e)
@@ -565,8 +565,7 @@ namespace NetBaxiTestGui
 		private void buttonAddSeparator_Click(object sender, EventArgs e)
 		{
 			string text = this.textBoxTopupDetails.Text;
-			string str = "\x001e";
-			text += str;
+			text += "\x001e";
 			this.textBoxTopupDetails.Text = text;
 			this.textBoxTopupDetails.Select();
 			// Moves the caret to the end so further typing continues after the separator.
@@ -605,7 +604,7 @@ namespace NetBaxiTestGui
 				this.buttonOK.PerformClick();
 				return;
 			}
-			if (e.KeyChar == '\x001b')
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				this.buttonCancel.PerformClick();
 			}
