@@ -148,9 +148,7 @@ namespace BaxiNetSampleApp
                     ClearRichTextBoxes();
                     Type1 = GetType1Code();
                     OptionalData1 = GetOptionalData();
-                    String jsonSample = Type1.ToString();
-                    String optionalData = OptionalData1;
-                    _ctrl.CardPayment(txtTotalAmount.Text, Type1, textCashBackAmount.Text, optionalData);
+                    _ctrl.CardPayment(txtTotalAmount.Text, Type1, textCashBackAmount.Text, OptionalData1);
                 }
                 else
                 {
@@ -163,7 +161,6 @@ namespace BaxiNetSampleApp
                 {
                     ClearRichTextBoxes();
                     Type1 = GetType1Code();
-                    String jsonSample = Type1.ToString();
                     _ctrl.CashBack(txtTotalAmount.Text, Type1, textCashBackAmount.Text);
                 }
                 else
@@ -270,20 +267,20 @@ namespace BaxiNetSampleApp
 
             // Tuples are immutable, so a repeat item is removed and re-added with count + 1. This
             // moves it to the end of the list and of the shown order.
-            Tuple<String, Int32, Int32> read = _products.FirstOrDefault(x => x.Item1 == name);
+            Tuple<String, Int32, Int32> product = _products.FirstOrDefault(x => x.Item1 == name);
 
-            if (read != null)
+            if (product != null)
             {
-                Int32 aCount = read.Item3 + 1;
+                Int32 aCount = product.Item3 + 1;
 
-                _products.Remove(read);
-                read = new Tuple<String, Int32, Int32>(name, price, aCount);
-                _products.Add(read);
+                _products.Remove(product);
+                product = new Tuple<String, Int32, Int32>(name, price, aCount);
+                _products.Add(product);
             }
             else
             {
-                read = new Tuple<String, Int32, Int32>(name, price, 1);
-                _products.Add(read);
+                product = new Tuple<String, Int32, Int32>(name, price, 1);
+                _products.Add(product);
             }
         }
 
